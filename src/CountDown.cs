@@ -17,6 +17,9 @@ public class CountDown : MonoBehaviour {
 	public GameObject Result_pnl;
 	public GameObject pauseButon;
 	public Text timer;
+	// The stage button shown at the next full time (0 Match2, 1 Semifinal, 2 Final, 3 none); static
+	// so that it survives the stage buttons' reload.
+	public static int stage;
 	// Use this for initialization
 	void Awake()
 	{
@@ -38,9 +41,11 @@ public class CountDown : MonoBehaviour {
 		Application.LoadLevel (0);
 	}
 	/// <summary>
-	/// Each stage button hides itself, shows the next stage's button and reloads the scene.
+	/// Each stage button hides itself, sets the next stage, whose button shows at the replayed
+	/// match's full time, and reloads the scene.
 	/// </summary>
 	public void Match2 () {
+		stage = 1;
 		button_Match2.SetActive (false);
 		button_Semifinal.SetActive (true);
 		button_Final.SetActive (false);
@@ -54,6 +59,7 @@ public class CountDown : MonoBehaviour {
 	
 	}
 	public void Semifinal () {
+		stage = 2;
 		button_Match2.SetActive (false);
 		button_Semifinal.SetActive (false);
 		button_Final.SetActive (true);
@@ -65,6 +71,7 @@ public class CountDown : MonoBehaviour {
 
 	}
 	public void Final () {
+		stage = 3;
 		button_Match2.SetActive (false);
 		button_Semifinal.SetActive (false);
 		button_Final.SetActive (false);
@@ -86,9 +93,9 @@ public class CountDown : MonoBehaviour {
 			// isMatch1 keeps the ad and the button setup to one run per scene load.
 			if (!isMatch1 && menu.isTornament) {
 				Advertisement.Show();
-				button_Match2.SetActive (true);
-				button_Semifinal.SetActive (false);
-				button_Final.SetActive (false);
+				button_Match2.SetActive (stage == 0);
+				button_Semifinal.SetActive (stage == 1);
+				button_Final.SetActive (stage == 2);
 				isMatch1 = true;
 			}
 			Time.timeScale = 0;

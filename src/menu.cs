@@ -41,6 +41,8 @@ public class menu : MonoBehaviour {
         Advertisement.Show();
         isQuickPlay = false;
         isTornament = true;
+        // A new tournament starts at its first stage.
+        CountDown.stage = 0;
 
         Application.LoadLevel(2);
     }

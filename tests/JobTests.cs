@@ -71,7 +71,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void TournamentFullTimeFreezesPlayAndMatch2ReplaysIt() {
+	public void TournamentFullTimeFreezesPlayAndEachStageButtonReplaysIt() {
 		Assert.Contains("\ntimer 289\n", Play("menu.tournament", "selection_T1.play_pakistan", "wait 10.5"));
 		string screen = Player.Line("wait 290");
 		Assert.Contains("\nbutton_Match2\nResult_pnl\ntimer 0\n", screen);
@@ -80,7 +80,14 @@ public class JobTests {
 		screen = Player.Line("CountDown.Match2");
 		Assert.Contains("\nCountDown\npauseButon\ntimer 300\n", screen);
 		Assert.Contains("\ntimer 299\n", Player.Line("wait 1"));
+		Assert.Contains("\nCountDown\nbutton_Semifinal\nResult_pnl\ntimer 0\n", Player.Line("wait 300"));
+		Player.Line("CountDown.Semifinal");
+		Assert.Contains("\nCountDown\nbutton_Final\nResult_pnl\ntimer 0\n", Player.Line("wait 301"));
+		Player.Line("CountDown.Final");
+		Assert.Contains("\nCountDown\nResult_pnl\ntimer 0\n", Player.Line("wait 301"));
 		Assert.StartsWith("level 0\n", Player.Line("CountDown.Menu"));
+		// A new tournament starts again at Match2.
+		Assert.Contains("\nbutton_Match2\nResult_pnl\n", Play("menu.tournament", "selection_T1.play_pakistan", "wait 301"));
 	}
 
 	[Fact]
