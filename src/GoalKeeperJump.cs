@@ -21,23 +21,23 @@ public class GoalKeeperJump : MonoBehaviour {
 				
 		if(other.tag == "Ball")
 		{
-			Vector3 v1 = goalKeeper.transform.forward;
+			Vector3 keeperFacing = goalKeeper.transform.forward;
 
-			Vector3 v2 = other.gameObject.GetComponent<Rigidbody>().velocity;
-			v2.Normalize();
+			Vector3 ballDirection = other.gameObject.GetComponent<Rigidbody>().velocity;
+			ballDirection.Normalize();
 
 			// Dot of keeper facing and unit ball direction is the cosine of the angle between
 			// them.
-			float det = Vector3.Dot(v1,v2);
+			float dot = Vector3.Dot(keeperFacing,ballDirection);
 		
-			Debug.Log("det "+ Mathf.Acos(det)*57f +" speed " +   other.gameObject.GetComponent<Rigidbody>().velocity.magnitude );
+			Debug.Log("det "+ Mathf.Acos(dot)*57f +" speed " +   other.gameObject.GetComponent<Rigidbody>().velocity.magnitude );
 
-			// 57 approximates degrees per radian; Acos gives 0 to pi, so dist is about 0 to 179.
-			// Zero velocity gives det 0 and dist 89.5, so no dive.
-			float dist=Mathf.Acos(det)*57f;
+			// 57 approximates degrees per radian; Acos gives 0 to pi, so angle is about 0 to 179.
+			// Zero velocity gives dot 0 and angle 89.5, so no dive.
+			float angle=Mathf.Acos(dot)*57f;
 
 			// Over 90 means the ball is heading against the keeper's facing.
-			if(dist>90 && dist< 270) 
+			if(angle>90 && angle< 270) 
 			{
 				// Only a non-kinematic ball faster than 5 units per second triggers a dive.
 				if(other.gameObject.GetComponent<Rigidbody>().velocity.magnitude>5 && other.gameObject.GetComponent<Rigidbody>().isKinematic==false)
