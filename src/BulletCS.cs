@@ -31,10 +31,6 @@ public class BulletCS : MonoBehaviour {
 
 	void OnTriggerEnter( Collider objectHit )
 	{
-		if ( this.gun != null )
-		{
-		}
-
 		// Any trigger contact destroys the bullet, whether or not Init set a gun.
 		Object.Destroy( this.gameObject );
 	}
