@@ -5,8 +5,8 @@ using Xunit;
 // The game keeps its picks, modes and time scale in statics.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>The jobs, played through the example's scenes and typed lines.</summary>
-public class JobTests {
+/// <summary>The game, played through the example's scenes and typed lines.</summary>
+public class GameTests {
 
 	static string Play(params string[] lines) {
 		Player.Start();
